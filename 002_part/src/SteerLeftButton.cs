@@ -1,0 +1,24 @@
+using UnityEngine;
+
+[ RequireComponent( typeof( GUITexture ) ) ]
+public class SteerLeftButton : MonoBehaviour {
+private int touchCount = 0;
+
+	public Texture2D SteerLeftTexture;	
+	public Texture2D SteerLeftNot;
+	
+		void Update () {
+	// Each touch overwrites the texture, so the last touch checked decides it; with no touches it
+	// stays unchanged.
+	for (int i=0; i<Input.touchCount; i++) {      //attempt for multi-input
+	Touch touch = Input.GetTouch(i); //multi-input attempt
+	
+	if ( guiTexture.HitTest(touch.position)) { // Touch 
+		touchCount = touchCount + 1;
+		guiTexture.texture = SteerLeftTexture;
+}
+	else guiTexture.texture = SteerLeftNot;
+
+}
+}
+}
