@@ -43,13 +43,14 @@ public class GameObject {
 	public T AddComponent<T> () where T : Component => (T)AddComponent(typeof(T));
 	Component AddComponent (Type type) {
 		foreach (RequireComponent required in type.GetCustomAttributes(typeof(RequireComponent), true))
-			if (components.Find(required.type.IsInstanceOfType) == null) AddComponent(required.type);
+			if (GetComponent(required.type) == null) AddComponent(required.type);
 		Component component = (Component)Activator.CreateInstance(type);
 		component.gameObject = this;
 		components.Add(component);
 		return component;
 	}
-	public T GetComponent<T> () where T : Component => (T)components.Find(component => component is T);
+	public T GetComponent<T> () where T : Component => (T)GetComponent(typeof(T));
+	Component GetComponent (Type type) => components.Find(type.IsInstanceOfType);
 
 	// Calls the method, private ones too, on each script of the object; nothing on an inactive one.
 	public void SendMessage (string methodName) {
