@@ -53,7 +53,7 @@ public class GameTests {
 		Example.Frame($"hold {x} 50");
 		Assert.Equal(on, Texture(button));
 		Example.Frame("");
-		Assert.Equal(on, Texture(button));
+		Assert.Equal(off, Texture(button));
 		Example.Frame($"touch {x} 50 touch 400 300");
 		Assert.Equal(off, Texture(button));
 	}

@@ -8,8 +8,8 @@ private int touchCount = 0;
 	public Texture2D SteerLeftNot;
 	
 		void Update () {
-	// Each touch overwrites the texture, so the last touch checked decides it; with no touches it
-	// stays unchanged.
+	// Each touch overwrites the texture, so the last touch checked decides it.
+	guiTexture.texture = SteerLeftNot;
 	for (int i=0; i<Input.touchCount; i++) {      //attempt for multi-input
 	Touch touch = Input.GetTouch(i); //multi-input attempt
 	
