@@ -79,19 +79,16 @@ public class GameTests {
 		AssertActive(true, "VehicleCamera", "MovePlayer");
 	}
 
-	[Fact]
-	public void ExitVehicleUndoesTheSwapAtTheExitPointAndKeyROnlyTheFirstThree () {
+	[Theory]
+	[InlineData("click 40 40")]
+	[InlineData("key r")]
+	public void ExitVehicleUndoesTheSwapAtTheExitPoint (string input) {
 		Example.Load("Level One");
 		Example.Frame("click 300 200");
-		Example.Frame("click 40 40");
+		Example.Frame(input);
 		AssertActive(true, "Player", "FpsControls", "MovePlayer");
 		AssertActive(false, "VehicleCamera", "ExitVehicleButton", "Driver", "FakePlayer");
 		Assert.Equal(Get("fb").transform.position, Get("Player").transform.position);
-		Example.Load("Level One");
-		Example.Frame("click 300 200");
-		Example.Frame("key r");
-		AssertActive(true, "Player", "FpsControls", "ExitVehicleButton", "Driver", "FakePlayer");
-		AssertActive(false, "VehicleCamera", "MovePlayer");
 	}
 
 	[Fact]

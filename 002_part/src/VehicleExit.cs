@@ -45,12 +45,16 @@ public GameObject ExitVehicleButton;
 			 }
 
 	
-		// The r key restores only the camera, player and controls.
 		if (Input.GetKeyDown ("r"))
 		{
 			MyVehicleCamera.gameObject.SetActive(false);
 			MyPlayer.gameObject.SetActive(true);
 			FpsControls.gameObject.SetActive(true);
+			ExitVehicleButton.gameObject.SetActive(false);
+			Driver.gameObject.SetActive(false);
+			MovePlayer.gameObject.SetActive(true);
+			MyPlayer.position = 	fb.position;
+			FakePlayer.gameObject.SetActive(false);
 			
             
 			
