@@ -8,7 +8,7 @@ public class DeadMenu : MonoBehaviour {
 	public string SceneTwoName = "Main Menu";
 	
 
-	private string fpskit = "YOU ARE DEAD";
+	private string title = "YOU ARE DEAD";
 
 	public GUIStyle Buttonz;
 	public GUIStyle Buttonzs;
@@ -19,7 +19,7 @@ public class DeadMenu : MonoBehaviour {
 	void OnGUI () {
 
 // Subtracting the 100-pixel width centres the label; an 800-pixel screen puts it at x 350.
-GUI.Label(new Rect((Screen.width-100)/2, 10, 100, 100), fpskit, Textz);
+GUI.Label(new Rect((Screen.width-100)/2, 10, 100, 100), title, Textz);
 
 					// Both 80-pixel buttons hug the right edge, stacked 100 pixels apart.
 					if(GUI.Button(new Rect(Screen.width-200, Screen.height - 200, 200, 80), SceneOneName)) 
